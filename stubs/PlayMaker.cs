@@ -1,0 +1,20 @@
+// Stand-in for PlayMaker: the FSM logs the events that it is sent and keeps them.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace HutongGames.PlayMaker
+{
+    public class Fsm : List<string>
+    {
+        public void Event(string fsmEvent)
+        {
+            Debug.Log("FSM event: " + fsmEvent);
+            Add(fsmEvent);
+        }
+    }
+
+    public class PlayMakerFSM : MonoBehaviour
+    {
+        public Fsm Fsm = new Fsm();
+    }
+}
