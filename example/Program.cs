@@ -30,7 +30,6 @@ public class Program
         while (pop.MoveNext())
         {
         }
-        Send(hole, "OnGUI");
 
         var cube = new GameObject("Cube").AddComponent<Renderer>();
         var depth = cube.gameObject.AddComponent<SetRenderDepth>();
@@ -40,11 +39,12 @@ public class Program
 
         var restart = new GameObject("Restart").AddComponent<Restart>();
         Application.loadedLevelName = "Farm";
-        foreach (KeyCode key in new[] { KeyCode.None, KeyCode.R, KeyCode.Escape })
+        foreach (KeyCode key in new[] { KeyCode.None, KeyCode.R, KeyCode.R, KeyCode.Escape })
         {
             Debug.Log(key + " held:");
             Input.heldKey = key;
             Send(restart, "Update");
+            Input.lastFrameKey = key;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for PlayMaker: the FSM logs the events that it is sent and keeps them.
+// Stand-in for PlayMaker.
 using System.Collections.Generic;
 using UnityEngine;
 

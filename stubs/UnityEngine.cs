@@ -125,11 +125,16 @@ namespace UnityEngine
 
     public class Input
     {
-        public static KeyCode heldKey;
+        public static KeyCode heldKey, lastFrameKey;
 
         public static bool GetKey(KeyCode key)
         {
             return key == heldKey;
+        }
+
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return GetKey(key) && key != lastFrameKey;
         }
     }
 
@@ -140,7 +145,6 @@ namespace UnityEngine
         public static void LoadLevel(string name)
         {
             Debug.Log("LoadLevel " + name);
-            loadedLevelName = name;
         }
 
         public static void Quit()
