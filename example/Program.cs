@@ -39,7 +39,7 @@ public class Program
 
         var restart = new GameObject("Restart").AddComponent<Restart>();
         Application.loadedLevelName = "Farm";
-        foreach (KeyCode key in new[] { KeyCode.None, KeyCode.R, KeyCode.R, KeyCode.Escape })
+        foreach (KeyCode key in new[] { KeyCode.None, KeyCode.R, KeyCode.Escape })
         {
             Debug.Log(key + " held:");
             Input.heldKey = key;

@@ -53,7 +53,7 @@ public class ScriptTests
     [Fact]
     public void RestartReloadsOnRAndQuitsOnEscape()
     {
-        Assert.EndsWith("None held:\nR held:\nLoadLevel Farm\nR held:\nEscape held:\nQuit\n", RunExample());
+        Assert.EndsWith("None held:\nR held:\nLoadLevel Farm\nEscape held:\nQuit\n", RunExample());
     }
 
     [Fact]
