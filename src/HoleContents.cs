@@ -90,8 +90,7 @@ public class HoleContents : MonoBehaviour
             o.rigidbody.isKinematic = false;
             o.rigidbody.AddForce(0,popSpeed,0);
             
-            Debug.Log(("HEY IT\'S : " + o.name));
-            o = null;
+            Debug.Log("HEY IT'S : " + o.name);
             hudarray.Pop();
             holeFSM.Fsm.Event("shrink");
             contentsize-=1;
